@@ -335,6 +335,7 @@ namespace EvveNix {
                             case eOverallStatus.SOL_THICKNESSOVER:
                             case eOverallStatus.SOL_THICKNESSUNDER:
                             case eOverallStatus.SOL_PADSHIFT:
+                            case eOverallStatus.SOL_FOREIGNOBJECT:
                                 faillist.Add(box);
                                 break;
                             case eOverallStatus.SOL_AREAWARNING:
@@ -381,6 +382,7 @@ namespace EvveNix {
                             case eOverallStatus.SOL_THICKNESSOVER:
                             case eOverallStatus.SOL_THICKNESSUNDER:
                             case eOverallStatus.SOL_PADSHIFT:
+                            case eOverallStatus.SOL_FOREIGNOBJECT:
                                 faillist.Add(new FailItem(panel, board, comp, box));
                                 break;
                             case eOverallStatus.SOL_AREAWARNING:

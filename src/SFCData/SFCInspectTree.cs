@@ -366,6 +366,7 @@ namespace SFCData
                             case eOverallStatus.SOL_AREAOVER:
                             case eOverallStatus.SOL_AREAUNDER:
                             case eOverallStatus.SOL_BRIDGE:
+                            case eOverallStatus.SOL_FOREIGNOBJECT:
                             case eOverallStatus.SOL_GAP:
                             case eOverallStatus.SOL_HEIGHTOVER:
                             case eOverallStatus.SOL_HEIGHTUNDER:
@@ -418,6 +419,7 @@ namespace SFCData
                             case eOverallStatus.SOL_AREAOVER:
                             case eOverallStatus.SOL_AREAUNDER:
                             case eOverallStatus.SOL_BRIDGE:
+                            case eOverallStatus.SOL_FOREIGNOBJECT:
                             case eOverallStatus.SOL_GAP:
                             case eOverallStatus.SOL_HEIGHTOVER:
                             case eOverallStatus.SOL_HEIGHTUNDER:
