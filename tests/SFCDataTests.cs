@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using IPCData;
 using SFCData;
 using Xunit;
 
@@ -48,6 +49,96 @@ namespace IPCEngine.Tests
                 Assert.Same(panel.Boards[0], item.board);
                 Assert.Same(panel.Boards[0].Components[0], item.component);
             }
+        }
+
+        [Fact]
+        public void CloneCopiesTheTreeAndSharesNoObject()
+        {
+            var tree = new SFCInspectTree { carrier = new Carrier { CarrierBarcode = "C1" } };
+            var panel = BuildPanel();
+            panel.GroupDic.Add(new GroupItem(1, "G1"));
+            tree.carrier.Panels.Add(panel);
+            var box = panel.Boards[0].Components[0].Boxes[0];
+            box.inspectResult = new InspectResult { Height_v = 120 };
+            box.specArea = new SpecRange { dValue = 80 };
+
+            var copy = tree.Clone();
+            var copyPanel = copy.carrier.Panels[0];
+            var copyBox = copyPanel.Boards[0].Components[0].Boxes[0];
+            Assert.Equal("C1", copy.carrier.CarrierBarcode);
+            Assert.Equal("P1", copyPanel.PanelBarcode);
+            Assert.Equal(eOverallStatus.SOL_FOREIGNOBJECT, copyBox.Status);
+            Assert.Equal(120, copyBox.inspectResult.Height_v);
+            Assert.Equal(80, copyBox.specArea.dValue);
+            Assert.Null(copyBox.specHeight);
+            Assert.Null(copyPanel.Boards[0].Components[0].Boxes[1].inspectResult);
+
+            copyBox.FullName = "X";
+            copyBox.inspectResult.Height_v = 1;
+            copyBox.specArea.dValue = 1;
+            copyPanel.GroupDic[0].Value = "X";
+            copyPanel.Boards[1].Components.Clear();
+            Assert.Equal("R1-1", box.FullName);
+            Assert.Equal(120, box.inspectResult.Height_v);
+            Assert.Equal(80, box.specArea.dValue);
+            Assert.Equal("G1", panel.GroupDic[0].Value);
+            Assert.Single(panel.Boards[1].Components);
+        }
+
+        [Fact]
+        public void FailListCountsWarningsOnlyWhenAsked()
+        {
+            var panel = BuildPanel();
+            var board = panel.Boards[1];
+            var comp = board.Components[0];
+
+            Assert.Empty(comp.FailList());
+            Assert.Empty(board.FailList());
+            Assert.Equal(new[] { "C1-1" }, Names(comp.FailList(isWarningAsFail: true)));
+            Assert.Equal(new[] { "C1-1" }, Names(board.FailList(true)));
+            Assert.Equal(new[] { "R1-1", "R1-2", "C1-1" }, Names(panel.FailList(true)));
+            Assert.Equal(3, panel.FailListEx(true).Count);
+            var item = Assert.Single(board.FailListEx(panel, true));
+            Assert.Same(panel, item.panel);
+            Assert.Same(board, item.board);
+            Assert.Same(comp, item.component);
+            item = Assert.Single(comp.FailListEx(panel, board, true));
+            Assert.Same(board, item.board);
+            Assert.Equal("C1-1", item.box.FullName);
+            Assert.Empty(comp.FailListEx(panel, board));
+        }
+
+        [Fact]
+        public void InstructionTreeGoesToXmlAndBack()
+        {
+            var instruction = new IPCDataInstruction();
+            var box = instruction.CarrierInstruction.PanelInstruction.BoardInstruction.ComponentInstruction.BoxInstruction;
+            box.Condition = "Status!=SOL_PASS";
+            box.bFullName = true;
+            box.specArea.Output = true;
+            box.specArea.bdValue = true;
+            box.InspectResultInstruction.bHeight_v = true;
+
+            var xe = instruction.ToXElement<IPCDataInstruction>();
+            var boxElement = xe.getElement("BoxInstruction");
+            Assert.Equal("Status!=SOL_PASS", boxElement.getAttributeValue("Condition"));
+            Assert.Equal(true, boxElement.getAttributeBooleanValue("Output"));
+            Assert.Equal(true, boxElement.getBooleanValue("bFullName"));
+            Assert.Equal(true, xe.getElement("specArea").getAttributeBooleanValue("Output"));
+            Assert.Equal(false, xe.getElement("specHeight").getAttributeBooleanValue("Output"));
+            Assert.Equal(true, xe.getElement("InspectResultInstruction").getBooleanValue("bHeight_v"));
+            Assert.Equal("", xe.getAttributeValue("PanelInstruction", "Condition"));
+
+            var back = xe.FromXElement<IPCDataInstruction>();
+            var backBox = back.CarrierInstruction.PanelInstruction.BoardInstruction.ComponentInstruction.BoxInstruction;
+            Assert.Equal("Status!=SOL_PASS", backBox.Condition);
+            Assert.True(backBox.bFullName);
+            Assert.False(backBox.bStatus);
+            Assert.True(backBox.specArea.Output);
+            Assert.True(backBox.specArea.bdValue);
+            Assert.False(backBox.specHeight.Output);
+            Assert.True(backBox.InspectResultInstruction.bHeight_v);
+            Assert.False(backBox.InspectResultInstruction.Output);
         }
     }
 }
