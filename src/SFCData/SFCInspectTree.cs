@@ -204,6 +204,12 @@ namespace SFCData
             ProceedingTree.EndInspectTime = tree.EndInspectTime;
             ProceedingTree.StartConfirmTime = tree.StartConfirmTime;
             ProceedingTree.EndConfirmTime = tree.EndConfirmTime;
+            ProceedingTree.ScanTime = tree.ScanTime;
+            ProceedingTree.InspectTime = tree.InspectTime;
+            ProceedingTree.CycleTime = tree.CycleTime;
+            ProceedingTree.ScanSpeed = tree.ScanSpeed;
+            ProceedingTree.LoginName = tree.LoginName;
+            ProceedingTree.LoginRole = tree.LoginRole;
             ProceedingTree.carrier.CarrierBarcode = tree.carrier.CarrierBarcode;
 
             ProceedingTree.carrier.Panels = new List<Panel>();
@@ -215,6 +221,12 @@ namespace SFCData
                 pan.Col = beforepanel.Col;
                 pan.Row = beforepanel.Row;
                 pan.PanelBarcode = beforepanel.PanelBarcode;
+                pan.isPass = beforepanel.isPass;
+                pan.WholePanelSide = beforepanel.WholePanelSide;
+                foreach (var mark in beforepanel.FiducialMarks)
+                {
+                    pan.FiducialMarks.Add(new FiducialMark(mark.IdealRect, mark.ResultRect, mark.CadRect, mark.IdealCadCenter, mark.ResultCadCenter, mark.CadCenter));
+                }
                 pan.GroupDic = new List<GroupItem>();
                 foreach (var groupItem in beforepanel.GroupDic)
                 {
@@ -232,6 +244,11 @@ namespace SFCData
                     b.IsSkipped = brd.IsSkipped;
                     b.GroupName = brd.GroupName;
                     b.ConfirmStatus = brd.ConfirmStatus;
+                    b.Status = brd.Status;
+                    foreach (var mark in brd.FiducialMarks)
+                    {
+                        b.FiducialMarks.Add(new FiducialMark(mark.IdealRect, mark.ResultRect, mark.CadRect, mark.IdealCadCenter, mark.ResultCadCenter, mark.CadCenter));
+                    }
                     b.Components = new List<Component>();
                     foreach (var comp in brd.Components)
                     {
