@@ -54,9 +54,13 @@ namespace IPCEngine.Tests
         [Fact]
         public void CloneCopiesTheTreeAndSharesNoObject()
         {
-            var tree = new DalsadexInspectTree { carrier = new Carrier { CarrierBarcode = "C1" } };
+            var tree = new DalsadexInspectTree { carrier = new Carrier { CarrierBarcode = "C1" }, LoginName = "op", ScanSpeed = 3 };
             var panel = BuildPanel();
             panel.GroupDic.Add(new GroupItem(1, "G1"));
+            panel.isPass = false;
+            panel.WholePanelSide = "Top";
+            panel.FiducialMarks.Add(new FiducialMark { CadCenter = new System.Windows.Point(1, 2) });
+            panel.Boards[0].FiducialMarks.Add(new FiducialMark { CadCenter = new System.Windows.Point(3, 4) });
             tree.carrier.Panels.Add(panel);
             var box = panel.Boards[0].Components[0].Boxes[0];
             box.inspectResult = new InspectResult { Height_v = 120 };
@@ -67,6 +71,13 @@ namespace IPCEngine.Tests
             var copyBox = copyPanel.Boards[0].Components[0].Boxes[0];
             Assert.Equal("C1", copy.carrier.CarrierBarcode);
             Assert.Equal("P1", copyPanel.PanelBarcode);
+            Assert.Equal("op", copy.LoginName);
+            Assert.Equal(3, copy.ScanSpeed);
+            Assert.Equal(false, copyPanel.isPass);
+            Assert.Equal("Top", copyPanel.WholePanelSide);
+            Assert.Equal(2, copyPanel.FiducialMarks[0].CadCenter.Y);
+            Assert.Equal(eTreeStatus.Normal, copyPanel.Boards[1].Status);
+            Assert.Equal(4, copyPanel.Boards[0].FiducialMarks[0].CadCenter.Y);
             Assert.Equal(eOverallStatus.SOL_FOREIGNOBJECT, copyBox.Status);
             Assert.Equal(120, copyBox.inspectResult.Height_v);
             Assert.Equal(80, copyBox.specArea.dValue);
@@ -77,11 +88,13 @@ namespace IPCEngine.Tests
             copyBox.inspectResult.Height_v = 1;
             copyBox.specArea.dValue = 1;
             copyPanel.GroupDic[0].Value = "X";
+            copyPanel.FiducialMarks[0].CadCenter = new System.Windows.Point();
             copyPanel.Boards[1].Components.Clear();
             Assert.Equal("R1-1", box.FullName);
             Assert.Equal(120, box.inspectResult.Height_v);
             Assert.Equal(80, box.specArea.dValue);
             Assert.Equal("G1", panel.GroupDic[0].Value);
+            Assert.Equal(2, panel.FiducialMarks[0].CadCenter.Y);
             Assert.Single(panel.Boards[1].Components);
         }
 

@@ -175,6 +175,12 @@ namespace EvveNix {
             rtn.EndInspectTime = tree.EndInspectTime;
             rtn.StartConfirmTime = tree.StartConfirmTime;
             rtn.EndConfirmTime = tree.EndConfirmTime;
+            rtn.ScanTime = tree.ScanTime;
+            rtn.InspectTime = tree.InspectTime;
+            rtn.CycleTime = tree.CycleTime;
+            rtn.ScanSpeed = tree.ScanSpeed;
+            rtn.LoginName = tree.LoginName;
+            rtn.LoginRole = tree.LoginRole;
             rtn.carrier.CarrierBarcode = tree.carrier.CarrierBarcode;
             rtn.carrier.Panels = new List<Panel>();
             foreach (var panel in tree.carrier.Panels) {
@@ -184,6 +190,11 @@ namespace EvveNix {
                 newpanel.Col = panel.Col;
                 newpanel.Row = panel.Row;
                 newpanel.PanelBarcode = panel.PanelBarcode;
+                newpanel.isPass = panel.isPass;
+                newpanel.WholePanelSide = panel.WholePanelSide;
+                foreach (var mark in panel.FiducialMarks) {
+                    newpanel.FiducialMarks.Add(new FiducialMark(mark.IdealRect, mark.ResultRect, mark.CadRect, mark.IdealCadCenter, mark.ResultCadCenter, mark.CadCenter));
+                }
                 newpanel.GroupDic = new List<GroupItem>();
                 foreach (var groupDicItem in panel.GroupDic) {
                     newpanel.GroupDic.Add(new GroupItem(groupDicItem.Key, groupDicItem.Value));
@@ -198,6 +209,10 @@ namespace EvveNix {
                     newboard.IsSkipped = board.IsSkipped;
                     newboard.GroupName = board.GroupName;
                     newboard.ConfirmStatus = board.ConfirmStatus;
+                    newboard.Status = board.Status;
+                    foreach (var mark in board.FiducialMarks) {
+                        newboard.FiducialMarks.Add(new FiducialMark(mark.IdealRect, mark.ResultRect, mark.CadRect, mark.IdealCadCenter, mark.ResultCadCenter, mark.CadCenter));
+                    }
                     newboard.Components = new List<Component>();
                     foreach (var component in board.Components) {
                         Component newcomponent = new Component();
