@@ -13,7 +13,6 @@ namespace EvveNix
         {
             this.FiducialMarkInstruction = new FiducialMarkInstruction();
             this.ComponentInstruction = new ComponentInstruction();                      
-            Condition = "";            
             bBoardSequence = bIsHasBadMark = bBarcode = bIsTopFace = bIsSkipped = bGroupName = bConfirmStatus = bStatus = false;            
             Condition = "";
             Output = true;

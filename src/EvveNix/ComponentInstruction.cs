@@ -10,7 +10,6 @@ namespace EvveNix
         public ComponentInstruction()
         {
             this.BoxInstruction = new BoxInstruction();
-            Condition = "";
             bName = bType = bConfirmStatus = bfDnAverageHeight = bfUpAverageHeight = bfAverageHeight = false;
             Condition = "";
             Output = true;

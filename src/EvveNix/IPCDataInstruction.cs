@@ -20,7 +20,7 @@ namespace EvveNix
 
         public IPCDataInstruction()
         {
-            bStartInspectTime = bEndInspectTime = bStartConfirmTime = bEndConfirmTime = bScanTime = bInspectTime = bCycleTime = bScanSpeed = bInspectTime = bCycleTime = bScanSpeed = bLoginName = bLoginRole = false;
+            bStartInspectTime = bEndInspectTime = bStartConfirmTime = bEndConfirmTime = bScanTime = bInspectTime = bCycleTime = bScanSpeed = bLoginName = bLoginRole = false;
             CarrierInstruction = new CarrierInstruction();
         }
     }

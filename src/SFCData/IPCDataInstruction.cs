@@ -25,7 +25,7 @@ namespace SFCData
         public IPCDataInstruction()
         {
             bStartInspectTime = bEndInspectTime = bStartConfirmTime = bEndConfirmTime = bScanTime = bInspectTime = bCycleTime = bScanSpeed
-              = bInspectTime = bCycleTime = bScanSpeed = bLoginName = bLoginRole = false;
+              = bLoginName = bLoginRole = false;
 
             CarrierInstruction = new CarrierInstruction();
         }
