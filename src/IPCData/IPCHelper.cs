@@ -16,14 +16,11 @@ namespace IPCData
         }
         public static T DeserializeFromXML<T>(string path)
         {
-            T return_obj = default(T);
             XmlSerializer xs = new XmlSerializer(typeof(T));
             using (Stream reader = new FileStream(path, FileMode.Open))
             {
-                return_obj = (T)xs.Deserialize(reader);
+                return (T)xs.Deserialize(reader);
             }
-
-            return return_obj;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace IPCData
         { 
             try
             {
-                return root.Descendants(name).Select(el => el).First().Value;
+                return root.Descendants(name).First().Value;
             }
             catch
             {
@@ -28,7 +28,7 @@ namespace IPCData
             try
             {
                 bool d;
-                bool.TryParse(root.Descendants(name).Select(el => el).First().Value, out d);
+                bool.TryParse(root.Descendants(name).First().Value, out d);
                 return d;
             }
             catch
@@ -41,7 +41,7 @@ namespace IPCData
         {
             try
             {                
-                return root.Descendants(element).Select(el => el).First().Attribute(attribute).Value;
+                return root.Descendants(element).First().Attribute(attribute).Value;
             }
             catch
             {
@@ -79,7 +79,7 @@ namespace IPCData
         {
             try
             {
-                return root.Descendants(element).Select(el=>el).ToList();
+                return root.Descendants(element).ToList();
             }
             catch
             {
@@ -91,7 +91,7 @@ namespace IPCData
         {           
             try
             {
-                return root.Descendants(element).Select(el => el).FirstOrDefault();
+                return root.Descendants(element).FirstOrDefault();
             }
             catch
             {
